@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+namespace GraphLog
+{
+    class ListBoxLoger
+    {
+
+
+        public ListBoxLoger()
+        {
+
+        }
+    }
+}
