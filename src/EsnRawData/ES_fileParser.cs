@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using GraphLog.graph;
 using System.IO;
+using utility = GraphLog.DL2_analyse.utility;
 
 namespace EsnRawData
 {

@@ -97,7 +97,7 @@ namespace GraphLog
             // index 1 reads "b".
             if (bIsWantedType_A == true && index_A < arrayOfMessage.Length - 1)
             {
-                this.paramValue_A = RegionalSettings.convertToFloat(arrayOfMessage[index_A + 1]);  // konvertujumzo stringu na hodnotu
+                this.paramValue_A = DL2_analyse.utility.NumberConvertor.convertToFloat(arrayOfMessage[index_A + 1]);  // konvertujumzo stringu na hodnotu
 
                 // Counters and lists grow only in file mode; live messages never change them.
                 if (bFromFile == true)
@@ -112,7 +112,7 @@ namespace GraphLog
             }
             if (bIsWantedType_B == true && index_B < arrayOfMessage.Length - 1)
             {
-                this.paramValue_B = RegionalSettings.convertToFloat(arrayOfMessage[index_B + 1]);  // konvertujumzo stringu na hodnotu
+                this.paramValue_B = DL2_analyse.utility.NumberConvertor.convertToFloat(arrayOfMessage[index_B + 1]);  // konvertujumzo stringu na hodnotu
                 if (bFromFile == true)
                 {
                     ParsedNmeaMsg.msgCounter_B++;  // toto je pocitadlo vsetkych wantovanych messagov v logu, pocitadlo sa vyuziva aby sme spocitali na koniec pocet vstupenych wantovanych. Pocitadlo je nezavisle na aditicionalnych filtroch
@@ -193,7 +193,7 @@ namespace GraphLog
                 rCRC = rCRC.Substring(0, 2);
             }
 
-            string cCRC = CheckSum.calculateCheckSum_8_NMEA(body);
+            string cCRC = calculateCheckSum_8_NMEA(body);
             if (rCRC == cCRC)
                 return true;
             return false;

@@ -136,4 +136,22 @@ namespace GraphLog.DL2_analyse
         }
 
     }
+
+    /// <summary>
+    /// The position of a GGA or RMC sentence.
+    /// </summary>
+    public class GpsPos
+    {
+        public GpsPoint NS;
+        public GpsPoint EW;
+
+        public GpsPos(string nmeaSentence)
+        {
+            string[] fields = nmeaSentence.Split('*')[0].Split(',');
+            // GGA: time, lat, N/S, long, E/W; RMC has a status field after the time.
+            int i = fields[0].EndsWith("RMC") ? 3 : 2;
+            NS = new GpsPoint(fields[i], fields[i + 1]);
+            EW = new GpsPoint(fields[i + 2], fields[i + 3]);
+        }
+    }
 }

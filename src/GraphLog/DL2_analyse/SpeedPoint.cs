@@ -1,6 +1,5 @@
 using System;
 using GraphLog.graph;
-using GraphLog.Data;
 
 namespace GraphLog.DL2_analyse
 {
