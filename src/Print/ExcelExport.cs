@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using GraphLog;
 using GraphLog.DL2_analyse;
+using MiniExcelLibs;
 
 
 namespace Print
@@ -8,8 +12,17 @@ namespace Print
     public class ExcelExport
     {
 
+        /// <summary>
+        /// Writes the wanted messages of channel A and B (time, value, message) to one .xlsx, a sheet each.
+        /// </summary>
         static public void saveOnExcel(string strPath)
-        {           
+        {
+            var sheets = new Dictionary<string, object>
+            {
+                ["A"] = ParsedNmeaMsg.msgs_A.Select(m => new { Time = m.timeStampTick, Value = m.paramValue_A, Message = m.msg }).ToList(),
+                ["B"] = ParsedNmeaMsg.msgs_B.Select(m => new { Time = m.timeStampTick, Value = m.paramValue_B, Message = m.msg }).ToList()
+            };
+            MiniExcel.SaveAs(strPath, sheets, overwriteFile: true);
         }
         /// <summary>
         /// Errors are shown as ERROR 2112 instead of being thrown, and a garbage collection always
