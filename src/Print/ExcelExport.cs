@@ -19,10 +19,16 @@ namespace Print
         {
             var sheets = new Dictionary<string, object>
             {
-                ["A"] = ParsedNmeaMsg.msgs_A.Select(m => new { Time = m.timeStampTick, Value = m.paramValue_A, Message = m.msg }).ToList(),
-                ["B"] = ParsedNmeaMsg.msgs_B.Select(m => new { Time = m.timeStampTick, Value = m.paramValue_B, Message = m.msg }).ToList()
+                ["A"] = ParsedNmeaMsg.msgs_A.Select(m => new { Time = m.timeStampTick, Value = noNaN(m.paramValue_A), Message = m.msg }).ToList(),
+                ["B"] = ParsedNmeaMsg.msgs_B.Select(m => new { Time = m.timeStampTick, Value = noNaN(m.paramValue_B), Message = m.msg }).ToList()
             };
             MiniExcel.SaveAs(strPath, sheets, overwriteFile: true);
+        }
+
+        // A value the additional criterion dropped (NaN) is left as an empty cell.
+        private static float? noNaN(float value)
+        {
+            return float.IsNaN(value) ? (float?)null : value;
         }
         /// <summary>
         /// Errors are shown as ERROR 2112 instead of being thrown, and a garbage collection always

@@ -111,18 +111,23 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void ExcelJob_WritesWantedMessagesOfAAndB()
+        public void ExcelJob_WritesWantedMessagesOfAAndB_DroppedValueEmpty()
         {
             using (MainForm form = newForm())
             {
-                form.readLog(TestHelpers.WriteLines("log.txt", GGA1, VTG, GGA3));
+                form.checkBoxCritA.Checked = true;
+                form.textBoxCritIndexA.Text = "2";
+                form.textBoxCritValueA.Text = "N";
+                form.readLog(TestHelpers.WriteLines("log.txt", GGA1, VTG, GGA2S));
                 string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
                 Print.ExcelExport.saveOnExcel(path);
 
                 var rowsA = MiniExcel.Query(path, true, "A").Cast<IDictionary<string, object>>().ToList();
                 var rowsB = MiniExcel.Query(path, true, "B").Cast<IDictionary<string, object>>().ToList();
-                Assert.Equal(new[] { GGA1, GGA3 }, rowsA.Select(r => (string)r["Message"]));
+                Assert.Equal(new[] { GGA1, GGA2S }, rowsA.Select(r => (string)r["Message"]));
                 Assert.Equal(new[] { 0d, 1d }, rowsA.Select(r => Convert.ToDouble(r["Time"])));
+                // The value the criterion dropped is an empty cell, not NaN.
+                Assert.Equal(new double?[] { 5545.1, null }, rowsA.Select(r => r["Value"] == null ? (double?)null : Math.Round(Convert.ToDouble(r["Value"]), 1)));
                 Assert.Equal(10.2, Convert.ToDouble(Assert.Single(rowsB)["Value"]), 3);
             }
         }
