@@ -82,39 +82,35 @@ namespace GraphLog.DL2_analyse
             // 
             // buttonOpenLog
             // 
-            this.buttonOpenLog.Click += new System.EventHandler(this.buttonOpenLog_Click);
             this.buttonOpenLog.Location = new System.Drawing.Point(10, 10);
             this.buttonOpenLog.Name = "buttonOpenLog";
             this.buttonOpenLog.Size = new System.Drawing.Size(110, 25);
-            this.buttonOpenLog.TabIndex = 0;
             this.buttonOpenLog.Text = "Open log";
+            this.buttonOpenLog.Click += new System.EventHandler(this.buttonOpenLog_Click);
             // 
             // buttonReadCalib
             // 
-            this.buttonReadCalib.Click += new System.EventHandler(this.buttonReadCalib_Click);
             this.buttonReadCalib.Location = new System.Drawing.Point(125, 10);
             this.buttonReadCalib.Name = "buttonReadCalib";
             this.buttonReadCalib.Size = new System.Drawing.Size(130, 25);
-            this.buttonReadCalib.TabIndex = 1;
             this.buttonReadCalib.Text = "Read calibration";
+            this.buttonReadCalib.Click += new System.EventHandler(this.buttonReadCalib_Click);
             // 
             // buttonAutocalib
             // 
-            this.buttonAutocalib.Click += new System.EventHandler(this.buttonAutocalib_Click);
             this.buttonAutocalib.Location = new System.Drawing.Point(10, 40);
             this.buttonAutocalib.Name = "buttonAutocalib";
             this.buttonAutocalib.Size = new System.Drawing.Size(160, 25);
-            this.buttonAutocalib.TabIndex = 2;
             this.buttonAutocalib.Text = "Autocalibrate (A, B)";
+            this.buttonAutocalib.Click += new System.EventHandler(this.buttonAutocalib_Click);
             // 
             // buttonMap
             // 
-            this.buttonMap.Click += new System.EventHandler(this.buttonMap_Click);
             this.buttonMap.Location = new System.Drawing.Point(175, 40);
             this.buttonMap.Name = "buttonMap";
             this.buttonMap.Size = new System.Drawing.Size(80, 25);
-            this.buttonMap.TabIndex = 3;
             this.buttonMap.Text = "Map";
+            this.buttonMap.Click += new System.EventHandler(this.buttonMap_Click);
             // 
             // labelAvgTime
             // 
@@ -122,7 +118,6 @@ namespace GraphLog.DL2_analyse
             this.labelAvgTime.Location = new System.Drawing.Point(10, 78);
             this.labelAvgTime.Name = "labelAvgTime";
             this.labelAvgTime.Size = new System.Drawing.Size(120, 20);
-            this.labelAvgTime.TabIndex = 4;
             this.labelAvgTime.Text = "Averaging time";
             // 
             // textBoxAvgTime
@@ -130,7 +125,6 @@ namespace GraphLog.DL2_analyse
             this.textBoxAvgTime.Location = new System.Drawing.Point(135, 75);
             this.textBoxAvgTime.Name = "textBoxAvgTime";
             this.textBoxAvgTime.Size = new System.Drawing.Size(60, 22);
-            this.textBoxAvgTime.TabIndex = 5;
             this.textBoxAvgTime.Text = "10";
             // 
             // labelTempOffset
@@ -139,7 +133,6 @@ namespace GraphLog.DL2_analyse
             this.labelTempOffset.Location = new System.Drawing.Point(10, 105);
             this.labelTempOffset.Name = "labelTempOffset";
             this.labelTempOffset.Size = new System.Drawing.Size(120, 20);
-            this.labelTempOffset.TabIndex = 6;
             this.labelTempOffset.Text = "Temp. offset";
             // 
             // dl2_TempOffset
@@ -147,7 +140,6 @@ namespace GraphLog.DL2_analyse
             this.dl2_TempOffset.Location = new System.Drawing.Point(135, 102);
             this.dl2_TempOffset.Name = "dl2_TempOffset";
             this.dl2_TempOffset.Size = new System.Drawing.Size(60, 22);
-            this.dl2_TempOffset.TabIndex = 7;
             this.dl2_TempOffset.Text = "0";
             // 
             // labelInstAngle
@@ -156,7 +148,6 @@ namespace GraphLog.DL2_analyse
             this.labelInstAngle.Location = new System.Drawing.Point(10, 132);
             this.labelInstAngle.Name = "labelInstAngle";
             this.labelInstAngle.Size = new System.Drawing.Size(120, 20);
-            this.labelInstAngle.TabIndex = 8;
             this.labelInstAngle.Text = "Installation angle";
             // 
             // textBoxInstAngle
@@ -164,7 +155,6 @@ namespace GraphLog.DL2_analyse
             this.textBoxInstAngle.Location = new System.Drawing.Point(135, 129);
             this.textBoxInstAngle.Name = "textBoxInstAngle";
             this.textBoxInstAngle.Size = new System.Drawing.Size(60, 22);
-            this.textBoxInstAngle.TabIndex = 9;
             this.textBoxInstAngle.Text = "0";
             // 
             // labelStwOffset
@@ -173,7 +163,6 @@ namespace GraphLog.DL2_analyse
             this.labelStwOffset.Location = new System.Drawing.Point(10, 159);
             this.labelStwOffset.Name = "labelStwOffset";
             this.labelStwOffset.Size = new System.Drawing.Size(120, 20);
-            this.labelStwOffset.TabIndex = 10;
             this.labelStwOffset.Text = "STW offset";
             // 
             // textBoxStwOffset
@@ -181,7 +170,6 @@ namespace GraphLog.DL2_analyse
             this.textBoxStwOffset.Location = new System.Drawing.Point(135, 156);
             this.textBoxStwOffset.Name = "textBoxStwOffset";
             this.textBoxStwOffset.Size = new System.Drawing.Size(60, 22);
-            this.textBoxStwOffset.TabIndex = 11;
             this.textBoxStwOffset.Text = "0";
             // 
             // labelZoom
@@ -190,7 +178,6 @@ namespace GraphLog.DL2_analyse
             this.labelZoom.Location = new System.Drawing.Point(10, 186);
             this.labelZoom.Name = "labelZoom";
             this.labelZoom.Size = new System.Drawing.Size(120, 20);
-            this.labelZoom.TabIndex = 12;
             this.labelZoom.Text = "Map zoom";
             // 
             // textBoxZoom
@@ -198,7 +185,6 @@ namespace GraphLog.DL2_analyse
             this.textBoxZoom.Location = new System.Drawing.Point(135, 183);
             this.textBoxZoom.Name = "textBoxZoom";
             this.textBoxZoom.Size = new System.Drawing.Size(60, 22);
-            this.textBoxZoom.TabIndex = 13;
             this.textBoxZoom.Text = "10";
             // 
             // checkBoxLowFreq
@@ -207,7 +193,6 @@ namespace GraphLog.DL2_analyse
             this.checkBoxLowFreq.Location = new System.Drawing.Point(10, 210);
             this.checkBoxLowFreq.Name = "checkBoxLowFreq";
             this.checkBoxLowFreq.Size = new System.Drawing.Size(200, 22);
-            this.checkBoxLowFreq.TabIndex = 14;
             this.checkBoxLowFreq.Text = "Low frequency";
             // 
             // tempCompensation
@@ -216,7 +201,6 @@ namespace GraphLog.DL2_analyse
             this.tempCompensation.Location = new System.Drawing.Point(10, 235);
             this.tempCompensation.Name = "tempCompensation";
             this.tempCompensation.Size = new System.Drawing.Size(200, 22);
-            this.tempCompensation.TabIndex = 15;
             this.tempCompensation.Text = "Temperature compensation";
             // 
             // checkBoxTilt
@@ -225,7 +209,6 @@ namespace GraphLog.DL2_analyse
             this.checkBoxTilt.Location = new System.Drawing.Point(10, 260);
             this.checkBoxTilt.Name = "checkBoxTilt";
             this.checkBoxTilt.Size = new System.Drawing.Size(200, 22);
-            this.checkBoxTilt.TabIndex = 16;
             this.checkBoxTilt.Text = "Tilt compensation";
             // 
             // labelCalib
@@ -234,7 +217,6 @@ namespace GraphLog.DL2_analyse
             this.labelCalib.Location = new System.Drawing.Point(10, 290);
             this.labelCalib.Name = "labelCalib";
             this.labelCalib.Size = new System.Drawing.Size(240, 20);
-            this.labelCalib.TabIndex = 17;
             this.labelCalib.Text = "Calibration: STW, SOG, Real";
             // 
             // calibSTW_1
@@ -242,7 +224,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_1.Location = new System.Drawing.Point(10, 312);
             this.calibSTW_1.Name = "calibSTW_1";
             this.calibSTW_1.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_1.TabIndex = 18;
             this.calibSTW_1.Text = "1.7";
             // 
             // calibSOG_1
@@ -250,7 +231,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_1.Location = new System.Drawing.Point(90, 312);
             this.calibSOG_1.Name = "calibSOG_1";
             this.calibSOG_1.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_1.TabIndex = 19;
             this.calibSOG_1.Text = "1.7";
             // 
             // calibReal_1
@@ -258,7 +238,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_1.Location = new System.Drawing.Point(170, 312);
             this.calibReal_1.Name = "calibReal_1";
             this.calibReal_1.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_1.TabIndex = 20;
             this.calibReal_1.Text = "1.9";
             // 
             // calibSTW_2
@@ -266,7 +245,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_2.Location = new System.Drawing.Point(10, 337);
             this.calibSTW_2.Name = "calibSTW_2";
             this.calibSTW_2.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_2.TabIndex = 21;
             this.calibSTW_2.Text = "5.9";
             // 
             // calibSOG_2
@@ -274,7 +252,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_2.Location = new System.Drawing.Point(90, 337);
             this.calibSOG_2.Name = "calibSOG_2";
             this.calibSOG_2.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_2.TabIndex = 22;
             this.calibSOG_2.Text = "6.3";
             // 
             // calibReal_2
@@ -282,7 +259,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_2.Location = new System.Drawing.Point(170, 337);
             this.calibReal_2.Name = "calibReal_2";
             this.calibReal_2.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_2.TabIndex = 23;
             this.calibReal_2.Text = "7.5";
             // 
             // calibSTW_3
@@ -290,7 +266,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_3.Location = new System.Drawing.Point(10, 362);
             this.calibSTW_3.Name = "calibSTW_3";
             this.calibSTW_3.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_3.TabIndex = 24;
             this.calibSTW_3.Text = "9.6";
             // 
             // calibSOG_3
@@ -298,7 +273,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_3.Location = new System.Drawing.Point(90, 362);
             this.calibSOG_3.Name = "calibSOG_3";
             this.calibSOG_3.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_3.TabIndex = 25;
             this.calibSOG_3.Text = "10.5";
             // 
             // calibReal_3
@@ -306,7 +280,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_3.Location = new System.Drawing.Point(170, 362);
             this.calibReal_3.Name = "calibReal_3";
             this.calibReal_3.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_3.TabIndex = 26;
             this.calibReal_3.Text = "12.5";
             // 
             // calibSTW_4
@@ -314,7 +287,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_4.Location = new System.Drawing.Point(10, 387);
             this.calibSTW_4.Name = "calibSTW_4";
             this.calibSTW_4.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_4.TabIndex = 27;
             this.calibSTW_4.Text = "13.3";
             // 
             // calibSOG_4
@@ -322,7 +294,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_4.Location = new System.Drawing.Point(90, 387);
             this.calibSOG_4.Name = "calibSOG_4";
             this.calibSOG_4.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_4.TabIndex = 28;
             this.calibSOG_4.Text = "14.7";
             // 
             // calibReal_4
@@ -330,7 +301,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_4.Location = new System.Drawing.Point(170, 387);
             this.calibReal_4.Name = "calibReal_4";
             this.calibReal_4.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_4.TabIndex = 29;
             this.calibReal_4.Text = "17.6";
             // 
             // calibSTW_5
@@ -338,7 +308,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_5.Location = new System.Drawing.Point(10, 412);
             this.calibSTW_5.Name = "calibSTW_5";
             this.calibSTW_5.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_5.TabIndex = 30;
             this.calibSTW_5.Text = "16.9";
             // 
             // calibSOG_5
@@ -346,7 +315,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_5.Location = new System.Drawing.Point(90, 412);
             this.calibSOG_5.Name = "calibSOG_5";
             this.calibSOG_5.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_5.TabIndex = 31;
             this.calibSOG_5.Text = "18.8";
             // 
             // calibReal_5
@@ -354,7 +322,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_5.Location = new System.Drawing.Point(170, 412);
             this.calibReal_5.Name = "calibReal_5";
             this.calibReal_5.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_5.TabIndex = 32;
             this.calibReal_5.Text = "22.5";
             // 
             // labelCalib_L
@@ -363,7 +330,6 @@ namespace GraphLog.DL2_analyse
             this.labelCalib_L.Location = new System.Drawing.Point(10, 445);
             this.labelCalib_L.Name = "labelCalib_L";
             this.labelCalib_L.Size = new System.Drawing.Size(240, 20);
-            this.labelCalib_L.TabIndex = 33;
             this.labelCalib_L.Text = "Low frequency: STW, SOG, Real";
             // 
             // calibSTW_1_L
@@ -371,7 +337,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_1_L.Location = new System.Drawing.Point(10, 467);
             this.calibSTW_1_L.Name = "calibSTW_1_L";
             this.calibSTW_1_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_1_L.TabIndex = 34;
             this.calibSTW_1_L.Text = "1.7";
             // 
             // calibSOG_1_L
@@ -379,7 +344,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_1_L.Location = new System.Drawing.Point(90, 467);
             this.calibSOG_1_L.Name = "calibSOG_1_L";
             this.calibSOG_1_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_1_L.TabIndex = 35;
             this.calibSOG_1_L.Text = "1.7";
             // 
             // calibReal_1_L
@@ -387,7 +351,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_1_L.Location = new System.Drawing.Point(170, 467);
             this.calibReal_1_L.Name = "calibReal_1_L";
             this.calibReal_1_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_1_L.TabIndex = 36;
             this.calibReal_1_L.Text = "1.9";
             // 
             // calibSTW_2_L
@@ -395,7 +358,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_2_L.Location = new System.Drawing.Point(10, 492);
             this.calibSTW_2_L.Name = "calibSTW_2_L";
             this.calibSTW_2_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_2_L.TabIndex = 37;
             this.calibSTW_2_L.Text = "5.9";
             // 
             // calibSOG_2_L
@@ -403,7 +365,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_2_L.Location = new System.Drawing.Point(90, 492);
             this.calibSOG_2_L.Name = "calibSOG_2_L";
             this.calibSOG_2_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_2_L.TabIndex = 38;
             this.calibSOG_2_L.Text = "6.3";
             // 
             // calibReal_2_L
@@ -411,7 +372,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_2_L.Location = new System.Drawing.Point(170, 492);
             this.calibReal_2_L.Name = "calibReal_2_L";
             this.calibReal_2_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_2_L.TabIndex = 39;
             this.calibReal_2_L.Text = "7.5";
             // 
             // calibSTW_3_L
@@ -419,7 +379,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_3_L.Location = new System.Drawing.Point(10, 517);
             this.calibSTW_3_L.Name = "calibSTW_3_L";
             this.calibSTW_3_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_3_L.TabIndex = 40;
             this.calibSTW_3_L.Text = "9.6";
             // 
             // calibSOG_3_L
@@ -427,7 +386,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_3_L.Location = new System.Drawing.Point(90, 517);
             this.calibSOG_3_L.Name = "calibSOG_3_L";
             this.calibSOG_3_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_3_L.TabIndex = 41;
             this.calibSOG_3_L.Text = "10.5";
             // 
             // calibReal_3_L
@@ -435,7 +393,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_3_L.Location = new System.Drawing.Point(170, 517);
             this.calibReal_3_L.Name = "calibReal_3_L";
             this.calibReal_3_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_3_L.TabIndex = 42;
             this.calibReal_3_L.Text = "12.5";
             // 
             // calibSTW_4_L
@@ -443,7 +400,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_4_L.Location = new System.Drawing.Point(10, 542);
             this.calibSTW_4_L.Name = "calibSTW_4_L";
             this.calibSTW_4_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_4_L.TabIndex = 43;
             this.calibSTW_4_L.Text = "13.3";
             // 
             // calibSOG_4_L
@@ -451,7 +407,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_4_L.Location = new System.Drawing.Point(90, 542);
             this.calibSOG_4_L.Name = "calibSOG_4_L";
             this.calibSOG_4_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_4_L.TabIndex = 44;
             this.calibSOG_4_L.Text = "14.7";
             // 
             // calibReal_4_L
@@ -459,7 +414,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_4_L.Location = new System.Drawing.Point(170, 542);
             this.calibReal_4_L.Name = "calibReal_4_L";
             this.calibReal_4_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_4_L.TabIndex = 45;
             this.calibReal_4_L.Text = "17.6";
             // 
             // calibSTW_5_L
@@ -467,7 +421,6 @@ namespace GraphLog.DL2_analyse
             this.calibSTW_5_L.Location = new System.Drawing.Point(10, 567);
             this.calibSTW_5_L.Name = "calibSTW_5_L";
             this.calibSTW_5_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSTW_5_L.TabIndex = 46;
             this.calibSTW_5_L.Text = "16.9";
             // 
             // calibSOG_5_L
@@ -475,7 +428,6 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_5_L.Location = new System.Drawing.Point(90, 567);
             this.calibSOG_5_L.Name = "calibSOG_5_L";
             this.calibSOG_5_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_5_L.TabIndex = 47;
             this.calibSOG_5_L.Text = "18.8";
             // 
             // calibReal_5_L
@@ -483,7 +435,6 @@ namespace GraphLog.DL2_analyse
             this.calibReal_5_L.Location = new System.Drawing.Point(170, 567);
             this.calibReal_5_L.Name = "calibReal_5_L";
             this.calibReal_5_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_5_L.TabIndex = 48;
             this.calibReal_5_L.Text = "22.5";
             // 
             // pictureBoxGraph
@@ -493,7 +444,6 @@ namespace GraphLog.DL2_analyse
             this.pictureBoxGraph.Location = new System.Drawing.Point(270, 10);
             this.pictureBoxGraph.Name = "pictureBoxGraph";
             this.pictureBoxGraph.Size = new System.Drawing.Size(820, 600);
-            this.pictureBoxGraph.TabIndex = 49;
             // 
             // panelPosition
             // 
@@ -502,7 +452,6 @@ namespace GraphLog.DL2_analyse
             this.panelPosition.Location = new System.Drawing.Point(270, 615);
             this.panelPosition.Name = "panelPosition";
             this.panelPosition.Size = new System.Drawing.Size(820, 30);
-            this.panelPosition.TabIndex = 50;
             // 
             // labelPosition
             // 
@@ -510,7 +459,6 @@ namespace GraphLog.DL2_analyse
             this.labelPosition.Location = new System.Drawing.Point(5, 7);
             this.labelPosition.Name = "labelPosition";
             this.labelPosition.Size = new System.Drawing.Size(300, 20);
-            this.labelPosition.TabIndex = 51;
             this.labelPosition.Text = "Record";
             // 
             // FormDL2
@@ -635,3 +583,4 @@ namespace GraphLog.DL2_analyse
         internal System.Windows.Forms.Label labelPosition;
     }
 }
+
