@@ -583,4 +583,3 @@ namespace GraphLog.DL2_analyse
         internal System.Windows.Forms.Label labelPosition;
     }
 }
-
