@@ -6,10 +6,7 @@ namespace Google.Api.Maps.Service.StaticMaps
 {
     public class StaticMap
     {
-        /// <summary>
-        /// Address of the static-map service; set it to point the request elsewhere.
-        /// </summary>
-        public static string BaseUri = "https://maps.googleapis.com/maps/api/staticmap";
+        private const string BaseUri = "https://maps.googleapis.com/maps/api/staticmap";
 
         public string Center { get; set; }
         public string Zoom { get; set; }

@@ -40,7 +40,6 @@ namespace GraphLog
         /// </summary>
         private void updateSettings()
         {
-            addToGraph = checkBoxAddToGraph.Checked;
             msgHandler.UpdateFilter(textBoxTypeA.Text, Convert.ToInt32(textBoxIndexA.Text),
                 textBoxTypeB.Text, Convert.ToInt32(textBoxIndexB.Text));
             msgHandler.UpdateFilterOptions(comboBoxFilterBy.SelectedIndex, comboBoxCondition.SelectedIndex,

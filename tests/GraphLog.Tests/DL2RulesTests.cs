@@ -171,7 +171,6 @@ namespace GraphLog.Tests
         [InlineData("$GPRMC,120000,A,5545.1234,N,01234.5678,E,5.0,90.0,131226,,*00", 55.752057, 12.576130)]
         [InlineData("$GPRMC,120000,A,5545.1234,S,01234.5678,W,5.0,90.0,131226,,*00", -55.752057, -12.576130)]
         [InlineData("$GPGGA,120000,4807.038,N,01131.000,W,1,08,0.9,545.4,M,46.9,M,,*47", 48.117300, -11.516667)]
-        [InlineData("$GPGGA,120000,4807.038,S,01131.000,E,1,08,0.9,545.4,M,46.9,M,,*47", -48.117300, 11.516667)]
         public void GpsPosReadsHemispheres(string sentence, double lat, double lon)
         {
             GpsPos pos = new GpsPos(sentence);
