@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,6 +59,20 @@ namespace GraphLog.Tests
                 form.readLog(path);
                 Assert.Empty(form.graphPainter.GetPoints(0));
                 Assert.Equal(4, form.listBoxA.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void MixedLog_SeriesLineJoinsPointsAcrossOtherLines()
+        {
+            using (MainForm form = newForm())
+            {
+                form.readLog(TestHelpers.WriteLines("mixed.txt", GGA1, VTG, VTG, GGA3));
+                GraphLog.graph.GraphPoint[] a = form.graphPainter.GetPoints(0).Where(p => !float.IsNaN(p.y)).ToArray();
+                Bitmap image = (Bitmap)form.pictureBoxGraph.Image;
+                int column = (int)(((a[0].x + a[1].x) / 2 - form.graphPainter.MinX) * (image.Width - 1)
+                    / (form.graphPainter.MaxX - form.graphPainter.MinX));
+                Assert.Contains(Enumerable.Range(0, image.Height), row => image.GetPixel(column, row).ToArgb() == Color.Blue.ToArgb());
             }
         }
 

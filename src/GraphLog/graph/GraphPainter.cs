@@ -32,7 +32,7 @@ namespace GraphLog.graph
         }
 
         /// <summary>
-        /// A NaN value leaves a gap. The X range always spans all points; bAdjustRangeY widens the
+        /// A point with a NaN value is not drawn; its series' line joins the valid points either side. The X range always spans all points; bAdjustRangeY widens the
         /// Y range to take the point in, false leaves the Y range as it was set.
         /// </summary>
         public void AddPoint(GraphPoint point, int nSeries, bool bAdjustRangeY)
@@ -125,10 +125,7 @@ namespace GraphLog.graph
                         foreach (GraphPoint point in pair.Value)
                         {
                             if (float.IsNaN(point.x) || float.IsNaN(point.y))
-                            {
-                                DrawSegment(g, pen, segment);
                                 continue;
-                            }
                             segment.Add(new PointF((point.x - minX) * (width - 1) / (maxX - minX),
                                 (maxY - point.y) * (height - 1) / (maxY - minY)));
                         }

@@ -1,7 +1,7 @@
 namespace GraphLog.graph
 {
     /// <summary>
-    /// One point of a graph; a NaN Y leaves a gap in its series.
+    /// One point of a graph; a NaN Y is not drawn, and its series' line joins the points either side.
     /// </summary>
     public class GraphPoint
     {
