@@ -51,8 +51,7 @@ namespace GraphLog
                 return;
             if (bFromFile == false)
             {
-                // hh is a 12-hour clock, so this text alone does not tell morning from afternoon.
-                this.timeStamp = DateTime.Now.ToString("dd.MM.yyyy hh:mm:ss:fff");
+                this.timeStamp = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss:fff");
                 this.tempTimeStampTick = DateTime.Now.Ticks;
                 if (ParsedNmeaMsg.startTick == 0) 
                     ParsedNmeaMsg.startTick = this.tempTimeStampTick;
@@ -63,8 +62,9 @@ namespace GraphLog
             else
             {
                 // Time is taken before the counter is incremented, so the first wanted message
-                // gets 0. A's counter is used whenever A is enabled, even for a B message.
-                if (index_A != -1)
+                // of each channel gets 0. A message of A's wanted type takes A's counter and
+                // period, any other B's.
+                if (index_A != -1 && IsWantedType(nmeaMsg, type_A))
                     this.timeStampTick = ParsedNmeaMsg.msgCounter_A * ParsedNmeaMsg.period_A;
                 else
                     this.timeStampTick = ParsedNmeaMsg.msgCounter_B * ParsedNmeaMsg.period_B;
@@ -127,8 +127,7 @@ namespace GraphLog
             // evaluejte the aditional control parameter eventually ma this line Values
             if (mForm.controlParameterEvaluate_A == true)
             {
-                // Runs whenever A is enabled, even when this message matched only B.
-                if (index_A != -1)
+                if (bIsWantedType_A)
                 {
                     if (mForm.controlParametarValue_A != arrayOfMessage[mForm.controlParametarIndex_A + 1])
                         this.paramValue_A = float.NaN;
@@ -138,14 +137,13 @@ namespace GraphLog
                     }
                 }
             }
-            else
+            else if (bIsWantedType_A)
             {
-                // With no criterion, every wanted message of either type is counted here.
                 ParsedNmeaMsg.msgCounter_A_addit_crit++;
             }
             if (mForm.controlParameterEvaluate_B == true)
             {
-                if (index_B != -1)
+                if (bIsWantedType_B)
                 {
                     if (mForm.controlParametarValue_B != arrayOfMessage[mForm.controlParametarIndex_B + 1])
                         this.paramValue_B = float.NaN;
@@ -155,7 +153,7 @@ namespace GraphLog
                     }
                 }
             }
-            else
+            else if (bIsWantedType_B)
             {
                 ParsedNmeaMsg.msgCounter_B_addit_crit++;
             }

@@ -38,7 +38,8 @@ namespace GraphLog.Tests
         /// <summary>
         /// A DL2 folder in CalibPointReader's text forms: group g, point j, measurement k has
         /// measuredSpeed 2(j+1) + k/10 + g/100 and realSpeed one more; points use groups 0,1,2,3,0;
-        /// STW offset 1.5, SOG offset -2.5; temperature compensation on, tilt locked.
+        /// STW offset 1.5, SOG offset -2.5; temperature compensation on, tilt locked; group 1,
+        /// point 2 has a double bar separator.
         /// </summary>
         internal static string WriteDl2Folder()
         {
@@ -47,7 +48,7 @@ namespace GraphLog.Tests
             Directory.CreateDirectory(Path.Combine(folder, "setup"));
             string groups = string.Join("}/{", Enumerable.Range(0, 4).Select(g =>
                 string.Join("]![", Enumerable.Range(0, 5).Select(j =>
-                    string.Join("}|{", Enumerable.Range(0, 4).Select(k => string.Format(CultureInfo.InvariantCulture,
+                    string.Join(g == 1 && j == 1 ? "}||{" : "}|{", Enumerable.Range(0, 4).Select(k => string.Format(CultureInfo.InvariantCulture,
                         "\"angleOffset\" : 0, \"isValid\" : 1, \"measuredSpeed\" : {0}, \"realSpeed\" : {1} ",
                         2 * (j + 1) + k / 10m + g / 100m, 2 * (j + 1) + k / 10m + g / 100m + 1)))))));
             File.WriteAllText(Path.Combine(folder, "configuration", "Extended_speed_calibration_config"), "{[{" + groups + "}]}");
@@ -121,7 +122,7 @@ namespace GraphLog.Tests
         {
             // Run A: raw 6 at GPS 5, run B: raw 3 at GPS 2, COG = heading, so k1 = 3 / 3 at angle 0;
             // the record before the GPS is known is left out.
-            string pathA = TestHelpers.WriteLines("a.log", Dat(6, 0), RMC, "$HEHDT,90.0,T", Dat(6, 0), Dat(6, 0));
+            string pathA = TestHelpers.WriteLines("a.log", Dat(6, 1), RMC, "$HEHDT,90.0,T", Dat(6, 1), Dat(6, 1));
             string pathB = TestHelpers.WriteLines("b.log", RMC.Replace("5.0,90.0", "2.0,90.0"), "$HEHDT,90.0,T", Dat(3, 0), Dat(3, 0));
             using (FormDL2 form = new FormDL2())
             {
@@ -130,6 +131,12 @@ namespace GraphLog.Tests
                 Assert.Equal(500, lines.Length);
                 string atZero = lines.OrderBy(l => Math.Abs(float.Parse(l.Split(',')[0]))).First();
                 Assert.Equal(1, float.Parse(atZero.Split(new[] { "k1: " }, StringSplitOptions.None)[1].Split(' ')[0]), 4);
+
+                // The mounting error returned: tra differs by 1 where long differs by 3.
+                Autocalibrate runs = new Autocalibrate();
+                runs.add_A(1, 6, 1, 5, 90, 90);
+                runs.add_B(1, 3, 0, 2, 90, 90);
+                Assert.Equal(-18.435, runs.calculateForMountinAngle(0), 3);
             }
         }
     }

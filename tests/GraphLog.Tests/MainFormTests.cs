@@ -117,11 +117,11 @@ namespace GraphLog.Tests
                 form.checkBoxCritA.Checked = true;
                 form.textBoxCritIndexA.Text = "2";
                 form.textBoxCritValueA.Text = "N";
-                form.readLog(TestHelpers.WriteLines("log.txt", GGA1, GGA2S));
+                form.readLog(TestHelpers.WriteLines("log.txt", GGA1, VTG, GGA2S));
 
                 Assert.Equal(new[] { 5545.1f }, values(form, 0));
-                // With no criterion on B, every wanted message counts for B's criterion.
-                Assert.Equal("A: 2 (criterion 1)  B: 0 (criterion 2)", form.labelCounters.Text);
+                // Each channel's criterion counts only messages of its own type.
+                Assert.Equal("A: 2 (criterion 1)  B: 1 (criterion 1)", form.labelCounters.Text);
             }
         }
 
@@ -232,15 +232,13 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void FileModeTimeRule_CounterTimesPeriod()
+        public void FileModeTimeRule_EachChannelItsCounterTimesPeriod()
         {
             using (MainForm form = newForm())
             {
                 ParsedNmeaMsg.period_A = 0.5f;
                 ParsedNmeaMsg.period_B = 2f;
-                Assert.Equal(new[] { 0f, 0.5f, 1f }, new[] { GGA1, GGA3, GGA1 }.Select(l => new ParsedNmeaMsg(l, "GGA", 1, "", -1, true).timeStampTick));
-                // A disabled: B's counter and period.
-                Assert.Equal(new[] { 0f, 2f }, new[] { VTG, VTG }.Select(l => new ParsedNmeaMsg(l, "", -1, "VTG", 6, true).timeStampTick));
+                Assert.Equal(new[] { 0f, 0f, 0.5f, 2f, 1f }, new[] { GGA1, VTG, GGA3, VTG, GGA1 }.Select(l => new ParsedNmeaMsg(l, "GGA", 1, "VTG", 6, true).timeStampTick));
                 ParsedNmeaMsg.period_A = ParsedNmeaMsg.period_B = 1f;
             }
         }

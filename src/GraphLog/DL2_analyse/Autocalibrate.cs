@@ -135,9 +135,8 @@ namespace GraphLog.DL2_analyse
             float k2 = (fSumTra_A-fSumTra_B) / (fSumSin_A - fSumSin_B);
             float mountingErrDga = (float)(fSumDiff_A + fSumDiff_B)/2 - (float)(180 / Math.PI * Math.Atan( (float)((fSumTra_A - fSumTra_B) / (fSumLong_A - fSumLong_B))));
 
-            // Results are only written to the console; the return value carries nothing.
             Console.WriteLine(mountingErrDeg +", k1: "+ k1 + "  , k2: "+ k2);
-            return 0;
+            return mountingErrDga;
         }
     }
 }

@@ -124,11 +124,11 @@ namespace GraphLog.DL2_analyse
                 String[] fivePoints = groupsRows[i].Split(new String[] { "]![" }, StringSplitOptions.None);//5 / 5 groups
                 for (int j = 0; j < 5; j++)
                 {
-                    // Only the first of the five pieces is checked for the double bar separator,
-                    // which is normalised so the split below works.
-                    if (fivePoints[0].IndexOf("}||{") > 0)
+                    // Each of the five pieces is checked for the double bar separator, which is
+                    // normalised so the split below works.
+                    if (fivePoints[j].IndexOf("}||{") > 0)
                     {
-                        fivePoints[0] = fivePoints[0].Replace("}||{", "}|{");
+                        fivePoints[j] = fivePoints[j].Replace("}||{", "}|{");
                     }
                     String rowsOnePoint = fivePoints[j];//11 rows (meas. points).
                     String[] singlePoint = rowsOnePoint.Split(new String[] { "}|{" }, StringSplitOptions.None);//11 : points

@@ -139,11 +139,10 @@ namespace GraphLog.DL2_analyse
         public void setCenter(double dWE, double dNS)
         {
             coordMapCent = new Coordinate(dNS, dWE);
-            // The "#.##" format rounds to two decimals and the comma is swapped for a dot, so the
-            // link holds the same text under any culture. A value such as 0.004 formats as an
-            // empty string.
-            var strWE = dWE.ToString("#.##").Replace(',','.');
-            var strNS = dNS.ToString("#.##").Replace(',', '.');
+            // The "0.##" format rounds to two decimals and the comma is swapped for a dot, so the
+            // link holds the same text under any culture. A value such as 0.004 formats as "0".
+            var strWE = dWE.ToString("0.##").Replace(',','.');
+            var strNS = dNS.ToString("0.##").Replace(',', '.');
             LinkLabel.Link link = new LinkLabel.Link();
 
             link.LinkData = "https://earth.nullschool.net/#current/ocean/surface/currents/orthographic="+strWE+"," + strNS+",1106";
@@ -162,8 +161,8 @@ namespace GraphLog.DL2_analyse
             double dWE = (dMaxE + dMinW) / 2;
             double dNS = (dMaxN + dMinS) / 2;
             coordMapCent = new Coordinate(dNS, dWE);
-            var strWE = dWE.ToString("#.##").Replace(',', '.');
-            var strNS = dNS.ToString("#.##").Replace(',', '.');
+            var strWE = dWE.ToString("0.##").Replace(',', '.');
+            var strNS = dNS.ToString("0.##").Replace(',', '.');
             LinkLabel.Link link = new LinkLabel.Link();
 
             link.LinkData = "https://earth.nullschool.net/#current/ocean/surface/currents/orthographic=" + strWE + "," + strNS + ",1106";
