@@ -32,8 +32,9 @@ namespace GraphLog.graph
         }
 
         /// <summary>
-        /// A point with a NaN value is not drawn; its series' line joins the valid points either side. The X range always spans all points; bAdjustRangeY widens the
-        /// Y range to take the point in, false leaves the Y range as it was set.
+        /// A point with a NaN value is not drawn; its series' line joins the valid points either
+        /// side. The X range always spans all points; bAdjustRangeY widens the Y range to take the
+        /// point in, false leaves the Y range as it was set.
         /// </summary>
         public void AddPoint(GraphPoint point, int nSeries, bool bAdjustRangeY)
         {
@@ -149,7 +150,6 @@ namespace GraphLog.graph
                 g.DrawLines(pen, segment.ToArray());
             else if (segment.Count == 1)
                 g.DrawRectangle(pen, segment[0].X, segment[0].Y, 1, 1);
-            segment.Clear();
         }
     }
 }
