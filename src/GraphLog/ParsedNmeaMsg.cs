@@ -125,11 +125,12 @@ namespace GraphLog
             }
 
             // evaluejte the aditional control parameter eventually ma this line Values
+            // A message too short to hold the criterion field does not match it.
             if (mForm.controlParameterEvaluate_A == true)
             {
                 if (bIsWantedType_A)
                 {
-                    if (mForm.controlParametarValue_A != arrayOfMessage[mForm.controlParametarIndex_A + 1])
+                    if (mForm.controlParametarIndex_A >= arrayOfMessage.Length - 1 || mForm.controlParametarValue_A != arrayOfMessage[mForm.controlParametarIndex_A + 1])
                         this.paramValue_A = float.NaN;
                     else
                     {
@@ -145,7 +146,7 @@ namespace GraphLog
             {
                 if (bIsWantedType_B)
                 {
-                    if (mForm.controlParametarValue_B != arrayOfMessage[mForm.controlParametarIndex_B + 1])
+                    if (mForm.controlParametarIndex_B >= arrayOfMessage.Length - 1 || mForm.controlParametarValue_B != arrayOfMessage[mForm.controlParametarIndex_B + 1])
                         this.paramValue_B = float.NaN;
                     else
                     {

@@ -117,11 +117,16 @@ namespace GraphLog.Tests
                 form.checkBoxCritA.Checked = true;
                 form.textBoxCritIndexA.Text = "2";
                 form.textBoxCritValueA.Text = "N";
-                form.readLog(TestHelpers.WriteLines("log.txt", GGA1, VTG, GGA2S));
+                form.checkBoxCritB.Checked = true;
+                form.textBoxCritIndexB.Text = "7";
+                form.textBoxCritValueB.Text = "K";
+                // The last two are too short to hold their criterion field: no match.
+                form.readLog(TestHelpers.WriteLines("log.txt", GGA1, VTG, GGA2S, "$GPGGA,120003,5545.4*4D", "$GPVTG,054.7,T*2E"));
 
                 Assert.Equal(new[] { 5545.1f }, values(form, 0));
+                Assert.Equal(new[] { 10.2f }, values(form, 1));
                 // Each channel's criterion counts only messages of its own type.
-                Assert.Equal("A: 2 (criterion 1)  B: 1 (criterion 1)", form.labelCounters.Text);
+                Assert.Equal("A: 3 (criterion 1)  B: 1 (criterion 1)", form.labelCounters.Text);
             }
         }
 
