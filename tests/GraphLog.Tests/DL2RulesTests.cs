@@ -38,12 +38,12 @@ namespace GraphLog.Tests
             return form;
         }
 
-        // Window table: STW 1.7 5.9 9.6 13.3 16.9, SOG 1.7 6.3 10.5 14.7 18.8, real 1.9 7.5 12.5 17.6 22.5.
+        // Window table: STW 1.7 5.9 9.6 13.3 16.9, SOG 1.9 7.5 12.5 17.6 22.5, real 1.7 6.3 10.5 14.7 18.8.
         [Theory]
-        [InlineData(0.85, 0.95, 0.95)]       // below the first point: scaled by 1.9 / 1.7
-        [InlineData(5.9, 7.5, 7.01304)]      // STW on point 2, SOG between points 1 and 2
-        [InlineData(12, 15.80811, 14.32143)] // STW between 3 and 4, SOG between 3 and 4
-        [InlineData(20, 25.6, 23.7)]         // above the last: its offset added
+        [InlineData(0.85, 0.85, 0.76053)]    // below the first point: scaled by real / measured
+        [InlineData(5.9, 6.3, 4.98571)]      // STW on point 2, SOG between points 1 and 2
+        [InlineData(12, 13.22432, 10.08)]    // STW between 3 and 4, SOG between 2 and 3
+        [InlineData(25, 26.9, 21.3)]         // above the last: its offset added
         public void CalibrationMapsBelowBetweenAndAbovePoints(double speed, double stw, double sog)
         {
             using (FormDL2 form = new FormDL2())
@@ -138,7 +138,8 @@ namespace GraphLog.Tests
             using (FormDL2 form = new FormDL2())
             {
                 Assert.Equal(messages, TestHelpers.CloseMessageBoxes(() => form.readCalibration(folder), form));
-                Assert.Equal(new[] { "1.7", "1.7", "1.9", "16.9", "18.8", "22.5" },
+                // The fallback table in SpeedCalib's order: measured STW, measured SOG, real.
+                Assert.Equal(new[] { "1.7", "1.9", "1.7", "16.9", "22.5", "18.8" },
                     new[] { form.calibSTW_1, form.calibSOG_1, form.calibReal_1, form.calibSTW_5, form.calibSOG_5, form.calibReal_5 }.Select(t => t.Text));
                 Assert.Equal(lowStw1, form.calibSTW_1_L.Text);
             }

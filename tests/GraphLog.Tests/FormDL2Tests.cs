@@ -71,15 +71,15 @@ namespace GraphLog.Tests
                 form.openLog(path);
 
                 Assert.Equal(new[] { 1f, 2f, 3f }, form.graphPainter.GetPoints(0).Select(p => p.x));
-                // 5.9 lies on the second STW point (real 7.5) and between the first two SOG points.
-                Assert.All(form.graphPainter.GetPoints(0), p => Assert.Equal(7.5, p.y, 3));
-                Assert.All(form.graphPainter.GetPoints(2), p => Assert.Equal(7.013, p.y, 3));
+                // 5.9 lies on the second STW point (real 6.3) and between the first two SOG points.
+                Assert.All(form.graphPainter.GetPoints(0), p => Assert.Equal(6.3, p.y, 3));
+                Assert.All(form.graphPainter.GetPoints(2), p => Assert.Equal(4.986, p.y, 3));
                 Assert.Equal(new[] { float.NaN, 5f, 5f }, form.graphPainter.GetPoints(4).Select(p => p.y));
                 Assert.Equal("Record 1 .. 3", form.labelPosition.Text);
-                // SOG 7.013 less STW 7.5 ahead: the current sets astern, heading 90 makes it 270.
+                // SOG 4.986 less STW 6.3 ahead: the current sets astern, heading 90 makes it 270.
                 Assert.Equal(2, form.currentRMC.Count);
                 Assert.Equal(270, form.currentAngle[1], 3);
-                Assert.Equal(0.487, form.currentSpeed[1], 3);
+                Assert.Equal(1.314, form.currentSpeed[1], 3);
             }
         }
 

@@ -64,7 +64,7 @@ namespace GraphLog.DL2_analyse
                 float[] arrMeasuredSOG = { 1.9f, 7.5f, 12.5f, 17.6f, 22.5f };
                 for (int i = 0; i < 5; i++)
                 {
-                    usedPointsCalib[i] = new SpeedCalib(arrExpectedSTW[i], arrMeasuredSTW[i], arrMeasuredSOG[i]);
+                    usedPointsCalib[i] = new SpeedCalib(arrExpectedSTW[i], arrMeasuredSOG[i], arrMeasuredSTW[i]);
                 }
                 return usedPointsCalib;
             }
@@ -106,7 +106,7 @@ namespace GraphLog.DL2_analyse
 
                 for (int i = 0; i < 5; i++)
                 {
-                    usedPointsCalibLowFreq[i] = new SpeedCalib(arrExpectedSTW[i], arrMeasuredSTW[i], arrMeasuredSOG[i]);
+                    usedPointsCalibLowFreq[i] = new SpeedCalib(arrExpectedSTW[i], arrMeasuredSOG[i], arrMeasuredSTW[i]);
                 }
                 return usedPointsCalibLowFreq;
             }

@@ -231,14 +231,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_1.Location = new System.Drawing.Point(90, 312);
             this.calibSOG_1.Name = "calibSOG_1";
             this.calibSOG_1.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_1.Text = "1.7";
+            this.calibSOG_1.Text = "1.9";
             // 
             // calibReal_1
             // 
             this.calibReal_1.Location = new System.Drawing.Point(170, 312);
             this.calibReal_1.Name = "calibReal_1";
             this.calibReal_1.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_1.Text = "1.9";
+            this.calibReal_1.Text = "1.7";
             // 
             // calibSTW_2
             // 
@@ -252,14 +252,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_2.Location = new System.Drawing.Point(90, 337);
             this.calibSOG_2.Name = "calibSOG_2";
             this.calibSOG_2.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_2.Text = "6.3";
+            this.calibSOG_2.Text = "7.5";
             // 
             // calibReal_2
             // 
             this.calibReal_2.Location = new System.Drawing.Point(170, 337);
             this.calibReal_2.Name = "calibReal_2";
             this.calibReal_2.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_2.Text = "7.5";
+            this.calibReal_2.Text = "6.3";
             // 
             // calibSTW_3
             // 
@@ -273,14 +273,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_3.Location = new System.Drawing.Point(90, 362);
             this.calibSOG_3.Name = "calibSOG_3";
             this.calibSOG_3.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_3.Text = "10.5";
+            this.calibSOG_3.Text = "12.5";
             // 
             // calibReal_3
             // 
             this.calibReal_3.Location = new System.Drawing.Point(170, 362);
             this.calibReal_3.Name = "calibReal_3";
             this.calibReal_3.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_3.Text = "12.5";
+            this.calibReal_3.Text = "10.5";
             // 
             // calibSTW_4
             // 
@@ -294,14 +294,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_4.Location = new System.Drawing.Point(90, 387);
             this.calibSOG_4.Name = "calibSOG_4";
             this.calibSOG_4.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_4.Text = "14.7";
+            this.calibSOG_4.Text = "17.6";
             // 
             // calibReal_4
             // 
             this.calibReal_4.Location = new System.Drawing.Point(170, 387);
             this.calibReal_4.Name = "calibReal_4";
             this.calibReal_4.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_4.Text = "17.6";
+            this.calibReal_4.Text = "14.7";
             // 
             // calibSTW_5
             // 
@@ -315,14 +315,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_5.Location = new System.Drawing.Point(90, 412);
             this.calibSOG_5.Name = "calibSOG_5";
             this.calibSOG_5.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_5.Text = "18.8";
+            this.calibSOG_5.Text = "22.5";
             // 
             // calibReal_5
             // 
             this.calibReal_5.Location = new System.Drawing.Point(170, 412);
             this.calibReal_5.Name = "calibReal_5";
             this.calibReal_5.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_5.Text = "22.5";
+            this.calibReal_5.Text = "18.8";
             // 
             // labelCalib_L
             // 
@@ -344,14 +344,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_1_L.Location = new System.Drawing.Point(90, 467);
             this.calibSOG_1_L.Name = "calibSOG_1_L";
             this.calibSOG_1_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_1_L.Text = "1.7";
+            this.calibSOG_1_L.Text = "1.9";
             // 
             // calibReal_1_L
             // 
             this.calibReal_1_L.Location = new System.Drawing.Point(170, 467);
             this.calibReal_1_L.Name = "calibReal_1_L";
             this.calibReal_1_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_1_L.Text = "1.9";
+            this.calibReal_1_L.Text = "1.7";
             // 
             // calibSTW_2_L
             // 
@@ -365,14 +365,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_2_L.Location = new System.Drawing.Point(90, 492);
             this.calibSOG_2_L.Name = "calibSOG_2_L";
             this.calibSOG_2_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_2_L.Text = "6.3";
+            this.calibSOG_2_L.Text = "7.5";
             // 
             // calibReal_2_L
             // 
             this.calibReal_2_L.Location = new System.Drawing.Point(170, 492);
             this.calibReal_2_L.Name = "calibReal_2_L";
             this.calibReal_2_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_2_L.Text = "7.5";
+            this.calibReal_2_L.Text = "6.3";
             // 
             // calibSTW_3_L
             // 
@@ -386,14 +386,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_3_L.Location = new System.Drawing.Point(90, 517);
             this.calibSOG_3_L.Name = "calibSOG_3_L";
             this.calibSOG_3_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_3_L.Text = "10.5";
+            this.calibSOG_3_L.Text = "12.5";
             // 
             // calibReal_3_L
             // 
             this.calibReal_3_L.Location = new System.Drawing.Point(170, 517);
             this.calibReal_3_L.Name = "calibReal_3_L";
             this.calibReal_3_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_3_L.Text = "12.5";
+            this.calibReal_3_L.Text = "10.5";
             // 
             // calibSTW_4_L
             // 
@@ -407,14 +407,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_4_L.Location = new System.Drawing.Point(90, 542);
             this.calibSOG_4_L.Name = "calibSOG_4_L";
             this.calibSOG_4_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_4_L.Text = "14.7";
+            this.calibSOG_4_L.Text = "17.6";
             // 
             // calibReal_4_L
             // 
             this.calibReal_4_L.Location = new System.Drawing.Point(170, 542);
             this.calibReal_4_L.Name = "calibReal_4_L";
             this.calibReal_4_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_4_L.Text = "17.6";
+            this.calibReal_4_L.Text = "14.7";
             // 
             // calibSTW_5_L
             // 
@@ -428,14 +428,14 @@ namespace GraphLog.DL2_analyse
             this.calibSOG_5_L.Location = new System.Drawing.Point(90, 567);
             this.calibSOG_5_L.Name = "calibSOG_5_L";
             this.calibSOG_5_L.Size = new System.Drawing.Size(70, 22);
-            this.calibSOG_5_L.Text = "18.8";
+            this.calibSOG_5_L.Text = "22.5";
             // 
             // calibReal_5_L
             // 
             this.calibReal_5_L.Location = new System.Drawing.Point(170, 567);
             this.calibReal_5_L.Name = "calibReal_5_L";
             this.calibReal_5_L.Size = new System.Drawing.Size(70, 22);
-            this.calibReal_5_L.Text = "22.5";
+            this.calibReal_5_L.Text = "18.8";
             // 
             // pictureBoxGraph
             // 
