@@ -61,7 +61,7 @@ namespace GraphLog.Tests
         [InlineData(true, 15, "5", 0, 31.098571)]        // offset added
         [InlineData(true, float.NaN, "5", 0, 30.824286)] // no temperature: 18 °C, offset skipped
         [InlineData(true, 60, "0", 0, 30.824286)]        // out of range: 18 °C
-        [InlineData(true, 20, "x", 1, 31.098571)]        // wrong offset: message, offset 0
+        [InlineData(true, 20, "x", 1, 31.098571)]        // wrong offset: one message a log, offset 0
         public void TemperatureCompensationSetsBeamAngle(bool compensation, float temperature, string offset, int messages, double beamDeg)
         {
             using (FormDL2 form = IdentityForm())
@@ -70,7 +70,7 @@ namespace GraphLog.Tests
                 form.dl2_TempOffset.Text = offset;
                 DL2_handler handler = null;
 
-                Assert.Equal(messages, TestHelpers.CloseMessageBoxes(() => handler = Run(form, FormDL2Tests.Dat(1, 0, temperature)), form));
+                Assert.Equal(messages, TestHelpers.CloseMessageBoxes(() => handler = Run(form, FormDL2Tests.Dat(1, 0, temperature), FormDL2Tests.Dat(1, 0, temperature)), form));
                 Assert.Equal(1 / (2 * Math.Sin(beamDeg * Math.PI / 180)), handler.stwLongBoatCallibrated, 4);
             }
         }

@@ -54,6 +54,7 @@ namespace GraphLog.DL2_analyse
         private float beamAngleWithTempCorrection = 0f;
         private float beamAngleResultant_Long = 0f, beamAngleResultant_Tra = 0f;
         private float[] f_BeamAngle = { 27.12f, 28.24f, 29.54f, 30.55f, 31.51f, 32.4f, 33.48f };
+        private bool bTempOffsetWarned = false;
 
         public float stwLongBoatCallibrated;
         public float stwTraBoatCallibrated;
@@ -71,9 +72,9 @@ namespace GraphLog.DL2_analyse
         private float fSOG_Q_L;
         private float fSOG_Q_T;
 
-        private float ctwResSensor;
+        private float ctwResSensor = float.NaN;
         private float ctwResBoat;
-        private float cogResSensor;
+        private float cogResSensor = float.NaN;
         private float cogResBoat;
 
         public DL2_handler(FormDL2 form, DL2_LogParser dl2_LogParser)
@@ -265,7 +266,10 @@ namespace GraphLog.DL2_analyse
                 fOffsetTemp = utility.NumberConvertor.convertToFloat(form.dl2_TempOffset.Text);
                 if (float.IsNaN(fOffsetTemp))
                 {
-                    MessageBox.Show("Wrong temperatur offset, using offset = 0");
+                    // Told once per log, not for every record.
+                    if (!bTempOffsetWarned)
+                        MessageBox.Show("Wrong temperatur offset, using offset = 0");
+                    bTempOffsetWarned = true;
                     fOffsetTemp = 0;
                 }
                 fTemperature = fTemp + fOffsetTemp;
