@@ -74,6 +74,7 @@ namespace GraphLog.DL2_analyse
             Graphics measGraph = this.CreateGraphics();
             dpiRes = measGraph.DpiX;
             dpiRes_Y = measGraph.DpiY;
+            measGraph.Dispose();
             this.MouseWheel += PictBoxMouseWheel;
             AutoScaleMode = AutoScaleMode.Dpi;
         }
@@ -96,14 +97,14 @@ namespace GraphLog.DL2_analyse
                     int z = int.Parse(textBoxZoom.Text);
                     if (e.Delta > 0)
                     {
-                        // Zoom steps by a factor of 1.2, rounded to nearest; from 10 a wheel-up
-                        // gives 12 and a wheel-down gives 8. At 2, a wheel-down gives 2 again and
-                        // the clamp holds it there.
-                        z = (int)(z * 1.2 + 0.5);
+                        // Zoom steps by a factor of 1.2, rounded to nearest, and by at least one
+                        // level; from 10 a wheel-up gives 12 and a wheel-down gives 8, from 2 a
+                        // wheel-up gives 3 and from 3 a wheel-down gives 2.
+                        z = Math.Max(z + 1, (int)(z * 1.2 + 0.5));
                     }
                     else
                     {
-                        z = (int)(z / 1.2 + 0.5);
+                        z = Math.Min(z - 1, (int)(z / 1.2 + 0.5));
                     }
                     // Clamps the zoom to the range 2..18 that is sent to the static map request.
                     if (z > 18)
@@ -119,8 +120,9 @@ namespace GraphLog.DL2_analyse
                     getMap(int.Parse(textBoxZoom.Text));
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
 
             }
@@ -252,6 +254,8 @@ namespace GraphLog.DL2_analyse
                 // a fresh canvas.
                 if (nImgIndex == 1)
                 {
+                    if (g != null) g.Dispose();
+                    if (myBitmap != null) myBitmap.Dispose();
                     myBitmap = new System.Drawing.Bitmap(pictureBoxMap.Width, pictureBoxMap.Height);
                     myBitmap.SetResolution(dpiRes, dpiRes);
                     g = Graphics.FromImage(myBitmap);
@@ -271,6 +275,7 @@ namespace GraphLog.DL2_analyse
                 // The downloaded image is stretched over the whole picture box. The box is 900x900
                 // while the request is 640x640.
                 g.DrawImage(bitmap_new, 0, 0, pictureBoxMap.Width, pictureBoxMap.Height);
+                bitmap_new.Dispose();
             }
             
             pictureBoxMap.BackgroundImage = myBitmap;
@@ -332,14 +337,11 @@ namespace GraphLog.DL2_analyse
             int arrow_Y_int = (int)(arrow_Y);
             
             // do not paint if the distance between last is less than Length/50 then do not	
-            if (lastUsedGpsPos == null)
-            {
-                lastUsedGpsPos = measPos;
-            }
-            else if (Math.Abs(lastUsedGpsPos.EW.posInDeg - measPos.EW.posInDeg) > mapClipZoom.widthDeg/50 || Math.Abs(lastUsedGpsPos.NS.posInDeg - measPos.NS.posInDeg) > mapClipZoom.heightDeg /50)
+            if (lastUsedGpsPos == null || Math.Abs(lastUsedGpsPos.EW.posInDeg - measPos.EW.posInDeg) > mapClipZoom.widthDeg/50 || Math.Abs(lastUsedGpsPos.NS.posInDeg - measPos.NS.posInDeg) > mapClipZoom.heightDeg /50)
             {
                 // Y is subtracted because a positive north part must point up on the screen.
-                DrawArrow(g, new System.Drawing.Pen(Color.FromArgb(183, 255, 255), 2), new PointF(x, y), new PointF(x + arrow_X_int, y - arrow_Y_int));
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(Color.FromArgb(183, 255, 255), 2))
+                    DrawArrow(g, pen, new PointF(x, y), new PointF(x + arrow_X_int, y - arrow_Y_int));
                 pictureBoxMap.Invalidate();
                 lastUsedGpsPos = measPos;
             }
@@ -408,7 +410,7 @@ namespace GraphLog.DL2_analyse
                 {
                     
                     // The cast relies on a Click from a PictureBox carrying MouseEventArgs. Any
-                    // exception is swallowed by the catch.
+                    // exception is shown by the catch.
                     MouseEventArgs mouseArgs = (MouseEventArgs)e;
                     Point mousePos = mouseArgs.Location;
 
@@ -418,8 +420,9 @@ namespace GraphLog.DL2_analyse
                     setCenter(mouseLngX, mouseLatY);
                     getMap(int.Parse(textBoxZoom.Text));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 
             }
