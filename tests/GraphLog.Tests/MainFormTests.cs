@@ -32,7 +32,7 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void NmeaLogJob_GraphListsChecksumCountAddToGraphAndClear()
+        public void NmeaLog_GraphListsChecksumCountAddToGraphAndClear()
         {
             using (MainForm form = newForm())
             {
@@ -77,7 +77,7 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void TwoLogsJob_FillsBothListsGraphAndFilteredPairs()
+        public void TwoLogs_FillsBothListsGraphAndFilteredPairs()
         {
             using (MainForm form = newForm())
             {
@@ -93,7 +93,7 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void FilterJob_OnOffShowsStateAndListsMatchingLines()
+        public void Filter_OnOffShowsStateAndListsMatchingLines()
         {
             using (MainForm form = newForm())
             {
@@ -110,7 +110,7 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void AdditionalCriterionJob_KeepsMatchingValuesAndShowsCounters()
+        public void AdditionalCriterion_KeepsMatchingValuesAndShowsCounters()
         {
             using (MainForm form = newForm())
             {
@@ -131,7 +131,7 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void ExcelJob_WritesWantedMessagesOfAAndB_DroppedValueEmpty()
+        public void Excel_WritesWantedMessagesOfAAndB_DroppedValueEmpty()
         {
             using (MainForm form = newForm())
             {
@@ -153,7 +153,7 @@ namespace GraphLog.Tests
         }
 
         [Fact]
-        public void LiveInputJob_TwoSourcesLandInTheirOwnListsAndSeries()
+        public void LiveInput_TwoSourcesLandInTheirOwnListsAndSeries()
         {
             using (MainForm form = newForm())
             {
@@ -175,7 +175,7 @@ namespace GraphLog.Tests
         [InlineData("NMEA log", null)]
         [InlineData("DL2 analyse", typeof(FormDL2))]
         [InlineData("ESN raw data", typeof(FormEsnGraph))]
-        public void WorkModeJob_OpensTheRightWindow(string mode, Type expected)
+        public void WorkMode_OpensTheRightWindow(string mode, Type expected)
         {
             using (MainForm form = newForm())
             {
