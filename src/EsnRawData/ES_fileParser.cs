@@ -22,7 +22,7 @@ namespace EsnRawData
             readGDS102format(fileName);
         }
 
-        public void readFile2(string fileName)
+        public void readDepthQualityFile(string fileName)
         {
             GraphLog.FileLinesReader fileReader = new GraphLog.FileLinesReader();
             try

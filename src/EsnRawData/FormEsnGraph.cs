@@ -41,7 +41,7 @@ namespace EsnRawData
                 parser.readFile(path);
             else
             {
-                parser.readFile2(path);
+                parser.readDepthQualityFile(path);
                 RefreshGraph();
             }
         }

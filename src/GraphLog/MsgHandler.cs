@@ -182,13 +182,13 @@ namespace GraphLog
 				var strFilteredMsgSortedByTime_B = new System.Collections.Generic.List<String>();
 
 
-				// Lines are paired by index. For example, with 5 lines on A and 3 on B, x is 5 and
-				// y is 3, so indices 3 and 4 only come from A.
-				int x = Math.Max(strMsgLineArray_A.Length, strMsgLineArray_B.Length);
+				// Lines are paired by index. For example, with 5 lines on A and 3 on B, nMaxLength is
+				// 5 and nMinLength is 3, so indices 3 and 4 only come from A.
+				int nMaxLength = Math.Max(strMsgLineArray_A.Length, strMsgLineArray_B.Length);
 
-				int y = Math.Min(strMsgLineArray_A.Length, strMsgLineArray_B.Length);
+				int nMinLength = Math.Min(strMsgLineArray_A.Length, strMsgLineArray_B.Length);
 
-				for (int i = 0; i < x; i++)
+				for (int i = 0; i < nMaxLength; i++)
 				{
 					if (i < strMsgLineArray_A.Length && strMsgLineArray_A[i] != null)
 					{
@@ -228,7 +228,7 @@ namespace GraphLog
 
 					// Only index pairs present on both channels reach the filter, and a null input
 					// line leaves its parsed slot null.
-					if (i < y && parsedMsg_A[i] != null && parsedMsg_B[i] != null)
+					if (i < nMinLength && parsedMsg_A[i] != null && parsedMsg_B[i] != null)
 					{
 						// A value equals itself unless it is NaN, so a pair holding NaN never
 						// reaches the filter.

@@ -166,11 +166,11 @@ namespace GraphLog
         private bool checkCRC()
         {
             // special case when we have msg that start "xxxCCTH,152.08,T*12.....$GPGGA,141255.0,Z,3010.650,S,15259.130,E,...*4B......"
-            int index_01 = this.msg.IndexOf('$');
+            int firstDollar = this.msg.IndexOf('$');
             // Leading text before the first '$' is removed from msg itself, not just for the
             // checksum.
-            if (index_01 > 0)
-                this.msg = this.msg.Substring(index_01);
+            if (firstDollar > 0)
+                this.msg = this.msg.Substring(firstDollar);
 
             // Without '$' this is 0, which the check below rejects once a '*' exists.
             int start = this.msg.IndexOf('$') + 1;   // ak je index -1 tak je to tiez ok, ale nema $ znak

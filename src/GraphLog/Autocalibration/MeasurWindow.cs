@@ -74,12 +74,12 @@ namespace GraphLog.Autocalibration
 
             System.Console.WriteLine("DAT No. "+noOfDAT +". Recommanded angle: " + alpha+" GPS_L: "+fAvgGPS_L+", GPS angle: "+angle1);
 
-            float mag_GPS = (float)Math.Sqrt(fAvgSpeed_L * fAvgSpeed_L + fAvgSpeed_T * fAvgSpeed_T);
-            float mag_CURR = (float)Math.Sqrt(fAvgGPS_L * fAvgGPS_L + fAvgGPS_T * fAvgGPS_T);
+            float mag_Speed = (float)Math.Sqrt(fAvgSpeed_L * fAvgSpeed_L + fAvgSpeed_T * fAvgSpeed_T);
+            float mag_GPS = (float)Math.Sqrt(fAvgGPS_L * fAvgGPS_L + fAvgGPS_T * fAvgGPS_T);
 
             // The ratio of the averaged sensor magnitude to the GPS magnitude. If the average GPS
             // speed is zero, K comes out infinite or NaN.
-            float K = mag_GPS / mag_CURR;
+            float K = mag_Speed / mag_GPS;
             System.Console.WriteLine("K= " + K);
         }
 

@@ -74,7 +74,7 @@ namespace GraphLog.DL2_analyse
             float fSumLat_A = 0f;
             float fSumLat_B = 0f;
 
-            float fSinus;
+            float fAngleRad;
 
             float fAverageA_GPS = 0f;
             float fAverageB_GPS = 0f;
@@ -86,9 +86,9 @@ namespace GraphLog.DL2_analyse
 
                 // Angle between course over ground and heading, corrected by the candidate
                 // mounting error, converted to radians.
-                fSinus = (float)((listLong_A.ElementAt(i).fCOG-listLong_A.ElementAt(i).fHead - mountingErrDeg) * Math.PI / 180);
-                fSumCos_A += (float)(listLong_A.ElementAt(i).fGPS * Math.Cos(fSinus));
-                fSumSin_A += (float)(listLong_A.ElementAt(i).fGPS * Math.Sin(fSinus));
+                fAngleRad = (float)((listLong_A.ElementAt(i).fCOG-listLong_A.ElementAt(i).fHead - mountingErrDeg) * Math.PI / 180);
+                fSumCos_A += (float)(listLong_A.ElementAt(i).fGPS * Math.Cos(fAngleRad));
+                fSumSin_A += (float)(listLong_A.ElementAt(i).fGPS * Math.Sin(fAngleRad));
 
                 fSumDiff_A += listLong_A.ElementAt(i).fCOG - listLong_A.ElementAt(i).fHead;
 
@@ -100,9 +100,9 @@ namespace GraphLog.DL2_analyse
                 fSumLong_B +=listLong_B.ElementAt(i).fY;
                 fSumTra_B  += listTra_B.ElementAt(i).fY;
 
-                fSinus = (float)((listLong_B.ElementAt(i).fCOG - listLong_B.ElementAt(i).fHead - mountingErrDeg) * Math.PI / 180);
-                fSumCos_B += (float)(listLong_B.ElementAt(i).fGPS * Math.Cos(fSinus));
-                fSumSin_B += (float)(listLong_B.ElementAt(i).fGPS * Math.Sin(fSinus));
+                fAngleRad = (float)((listLong_B.ElementAt(i).fCOG - listLong_B.ElementAt(i).fHead - mountingErrDeg) * Math.PI / 180);
+                fSumCos_B += (float)(listLong_B.ElementAt(i).fGPS * Math.Cos(fAngleRad));
+                fSumSin_B += (float)(listLong_B.ElementAt(i).fGPS * Math.Sin(fAngleRad));
 
                 fSumDiff_B += listLong_B.ElementAt(i).fCOG - listLong_B.ElementAt(i).fHead;
 

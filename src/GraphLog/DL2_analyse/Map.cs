@@ -323,7 +323,7 @@ namespace GraphLog.DL2_analyse
             fIntensity = fIntensity*45f/3f;
 
             double measDegLongToLeft_X = measPos.EW.posInDeg;
-            double measDegLongToTop_Y =  measPos.NS.posInDeg;
+            double measDegLatToTop_Y =  measPos.NS.posInDeg;
 
             double arrow_X = fIntensity * Math.Sin(fAngle);
             double arrow_Y = fIntensity * Math.Cos(fAngle);
@@ -331,7 +331,7 @@ namespace GraphLog.DL2_analyse
             // Convert long-lat to pix
             int x = (int)((measDegLongToLeft_X - mapClipZoom.boundsPos.SW.Long) *this.pictureBoxMap.Width / mapClipZoom.widthDeg);
             // Screen Y grows downward, so the latitude is measured from the top (NE) edge.
-            int y = (int)((mapClipZoom.boundsPos.NE.Lat - measDegLongToTop_Y) * this.pictureBoxMap.Height / mapClipZoom.heightDeg);
+            int y = (int)((mapClipZoom.boundsPos.NE.Lat - measDegLatToTop_Y) * this.pictureBoxMap.Height / mapClipZoom.heightDeg);
 
             int arrow_X_int = (int)(arrow_X);
             int arrow_Y_int = (int)(arrow_Y);
