@@ -123,8 +123,6 @@ namespace EsnRawData
 
     bool readESN100_header(BinaryReader reader)
     {
-        UInt16 temp;
-
         byte[] buf = new byte[100];
         UInt16 headerLength = reader.ReadByte();
         headerLength = (UInt16)(reader.ReadByte() << 8 | headerLength);

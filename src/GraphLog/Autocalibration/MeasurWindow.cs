@@ -99,7 +99,6 @@ namespace GraphLog.Autocalibration
 
 
             float beamAngle;
-            float f;
             // One beam angle for the whole window, taken from the temperature of the oldest
             // sample.
             beamAngle = calculateTemperatureBeamCorrection(listFrame[0].fTemper);
@@ -109,10 +108,8 @@ namespace GraphLog.Autocalibration
 
                 // Divides by 2·sin(beamAngle) to turn the beam reading into a speed; at about
                 // 31.5° the divisor is about 1.04.
-                f = (float)(measurement_temp.fLong / 2f / Math.Sin(beamAngle));
-                fAvgSpeed_L += f;
-                f = (float)(measurement_temp.fTra / 2f / Math.Sin(beamAngle));
-                fAvgSpeed_T += f;
+                fAvgSpeed_L += (float)(measurement_temp.fLong / 2f / Math.Sin(beamAngle));
+                fAvgSpeed_T += (float)(measurement_temp.fTra / 2f / Math.Sin(beamAngle));
 
                 fAvgGPS_L += measurement_temp.fGPS_L;
                 fAvgGPS_T += measurement_temp.fGPS_T;
@@ -197,17 +194,8 @@ namespace GraphLog.Autocalibration
         {
             float T = 18;
 
-            float step = 0;
-            
             if (!float.IsNaN(fTemp))
-            {
-                step = 0;
-                
-                if(float.IsNaN(step))
-                    step = 0;
-
-                T = fTemp+step;
-            }
+                T = fTemp;
 
             // Temperatures outside -8..50, or a NaN input, fall back to 18.
             if ( T < -8 || T > 50) 

@@ -47,7 +47,7 @@ namespace GraphLog.DL2_analyse
             // accumulation makes the exact candidate values drift slightly.
             for (float fMountingErrDeg = (float)-30; fMountingErrDeg < 20; fMountingErrDeg += (float)0.1)
             {
-                  float fRetDga = calculateForMountinAngle(fMountingErrDeg);
+                  calculateForMountinAngle(fMountingErrDeg);
             }
         }
 
@@ -70,9 +70,6 @@ namespace GraphLog.DL2_analyse
 
             float fSumDiff_A = 0f;
             float fSumDiff_B = 0f;
-
-            float fSumLat_A = 0f;
-            float fSumLat_B = 0f;
 
             float fAngleRad;
 

@@ -114,7 +114,6 @@ namespace GraphLog.DL2_analyse
 
         private SpeedGroup readSpeedCalibFile(String fileFolder)
         {
-            FileLinesReader readConfig = new FileLinesReader();
             String txtSpeedFile = System.IO.File.ReadAllText(fileFolder + "\\configuration\\Extended_speed_calibration_config");
             // The file is split into four groups on "}/{", each into five points on "]![".
             String[] groupsRows = txtSpeedFile.Split(new String[] { "}/{" }, StringSplitOptions.None);// 1 / 4 groups / total rows!
@@ -166,7 +165,6 @@ namespace GraphLog.DL2_analyse
         private void readUsedPointsFile(string fileFolder)
         {
 
-            FileLinesReader readConfig = new FileLinesReader();
             String txtSpeedFile = System.IO.File.ReadAllText(fileFolder + "\\configuration\\used_calibration_points");
             // Each entry is cut after ": " and before " }"; the last entry may have no closing
             // brace.
@@ -189,7 +187,6 @@ namespace GraphLog.DL2_analyse
 
             this.fSTW_angle = 0f;
             this.fSOG_angle = 0f;
-            FileLinesReader readConfig = new FileLinesReader();
             String txtSpeedFile = System.IO.File.ReadAllText(fileFolder + "\\setup\\calibration_coeff");
             int index = txtSpeedFile.IndexOf("\"STW_offsetAngle\" : ");
             if (index < 0)
@@ -209,7 +206,6 @@ namespace GraphLog.DL2_analyse
         private void readOptionsFile(String fileFolder)
         {
 
-            FileLinesReader readConfig = new FileLinesReader();
             String txtSpeedFile = System.IO.File.ReadAllText(fileFolder + "\\setup\\dl2_setup");
             String optEnabl = getParam(txtSpeedFile, "optionCodesEnabled");
             String optUnlock = getParam(txtSpeedFile, "optionCodesUnlocked");
@@ -240,8 +236,7 @@ namespace GraphLog.DL2_analyse
             }
             fileText = fileText.Substring(index + paramName.Length + 3);
             index = fileText.IndexOf(",");
-            String optEnabl = fileText.Substring(0, index);
-            return optEnabl;
+            return fileText.Substring(0, index);
         }
     }
 }

@@ -319,18 +319,14 @@ namespace GraphLog.DL2_analyse
             float fRawSpeedOffset_STW = utility.NumberConvertor.convertToFloat(form.textBoxStwOffset.Text);
             fRawSpeedOffset = (float)(fRawSpeedOffset * Math.PI / 180.0);
             fRawSpeedOffset_STW = (float)(fRawSpeedOffset_STW * Math.PI / 180.0);
-            float angleX, angleY;
             //stw compensation:
             if (!float.IsNaN(stwLongSensor) &&
                         !float.IsNaN(stwTraSensor))
             {
                 // Rotates the sensor vector by the offset angle; its length is unchanged, only its
                 // split between long and transverse.
-                angleX = (float)(stwLongSensor * Math.Cos(fRawSpeedOffset_STW) + stwTraSensor * Math.Sin(fRawSpeedOffset_STW));
-                angleY = (float)(-stwLongSensor * Math.Sin(fRawSpeedOffset_STW) + stwTraSensor * Math.Cos(fRawSpeedOffset_STW));
-
-                stwLongBoatNoCallib = angleX;
-                stwTraBoatNoCallib = angleY;
+                stwLongBoatNoCallib = (float)(stwLongSensor * Math.Cos(fRawSpeedOffset_STW) + stwTraSensor * Math.Sin(fRawSpeedOffset_STW));
+                stwTraBoatNoCallib = (float)(-stwLongSensor * Math.Sin(fRawSpeedOffset_STW) + stwTraSensor * Math.Cos(fRawSpeedOffset_STW));
             }
             else
             {
@@ -341,11 +337,8 @@ namespace GraphLog.DL2_analyse
             if (!float.IsNaN(sogLongSensor) &&
                         !float.IsNaN(sogTraSensor))
             {
-                angleX = (float)(sogLongSensor * Math.Cos(fRawSpeedOffset) + sogTraSensor * Math.Sin(fRawSpeedOffset));
-                angleY = (float)(-sogLongSensor * Math.Sin(fRawSpeedOffset) + sogTraSensor * Math.Cos(fRawSpeedOffset));
-
-                sogLongBoatNoCallib = angleX;
-                sogTraBoatNoCallib = angleY;
+                sogLongBoatNoCallib = (float)(sogLongSensor * Math.Cos(fRawSpeedOffset) + sogTraSensor * Math.Sin(fRawSpeedOffset));
+                sogTraBoatNoCallib = (float)(-sogLongSensor * Math.Sin(fRawSpeedOffset) + sogTraSensor * Math.Cos(fRawSpeedOffset));
             }
             else
             {
@@ -362,8 +355,7 @@ namespace GraphLog.DL2_analyse
                 float a = stwLongBoatNoCallib;
                 float b = stwTraBoatNoCallib;
                 // Resultant length. Example: 3 long and 4 transverse gives 5.
-                float c = (float)(Math.Sqrt(a * a + b * b));
-                stwResBoatNoCallib = c;
+                stwResBoatNoCallib = (float)(Math.Sqrt(a * a + b * b));
             }
             else
                 stwResBoatNoCallib = float.NaN;
@@ -372,9 +364,7 @@ namespace GraphLog.DL2_analyse
             {
                 float a = sogLongBoatNoCallib;
                 float b = sogTraBoatNoCallib;
-                float c = (float)(Math.Sqrt(a * a + b * b));
-
-                sogResBoatNoCallib = c;
+                sogResBoatNoCallib = (float)(Math.Sqrt(a * a + b * b));
             }
             else
                 sogResBoatNoCallib = float.NaN;

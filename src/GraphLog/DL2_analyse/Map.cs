@@ -198,15 +198,13 @@ namespace GraphLog.DL2_analyse
             lastLong = dLong;
             last_W = nWidthPix;
             last_H = nHeightPix;
-            int requestWidth = nWidthPix;
-            int requestHeigth = nHeightPix;
             // The invariant decimal point is forced, because the current culture may write a
             // comma.
             string strLat = dLat.ToString().Replace(',', '.');
             string strLong = dLong.ToString().Replace(',', '.');
             staticMap.Center = strLat+","+strLong;
             staticMap.Zoom = nZoom.ToString();
-            staticMap.Size = requestWidth + "x" + requestHeigth;
+            staticMap.Size = nWidthPix + "x" + nHeightPix;
             staticMap.MapType = "satellite";
             staticMap.Sensor = "false";
 
@@ -260,16 +258,6 @@ namespace GraphLog.DL2_analyse
                     myBitmap.SetResolution(dpiRes, dpiRes);
                     g = Graphics.FromImage(myBitmap);
                     g.SmoothingMode = SmoothingMode.AntiAlias;
-                }
-
-                int x = 0, y = 0;
-                if (nImgIndex % 2 == 0) // even
-                {
-                    y = 1;
-                }
-                if (nImgIndex > 2)
-                {
-                    x = 1;
                 }
 
                 // The downloaded image is stretched over the whole picture box. The box is 900x900
