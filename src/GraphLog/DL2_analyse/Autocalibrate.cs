@@ -45,7 +45,7 @@ namespace GraphLog.DL2_analyse
             prepareLists();
             // Sweeps candidate angles from -30 to just under 20 degrees in 0.1 steps; float
             // accumulation makes the exact candidate values drift slightly.
-            for (float fMountingErrDeg = (float)-30; fMountingErrDeg < 20; fMountingErrDeg += (float)0.1)
+            for (float fMountingErrDeg = -30f; fMountingErrDeg < 20; fMountingErrDeg += 0.1f)
             {
                   calculateForMountinAngle(fMountingErrDeg);
             }
@@ -130,7 +130,7 @@ namespace GraphLog.DL2_analyse
             // in both runs make the divisor zero and give infinity or NaN.
             float k1 = (fSumLong_A-fSumLong_B) / (fSumCos_A - fSumCos_B);
             float k2 = (fSumTra_A-fSumTra_B) / (fSumSin_A - fSumSin_B);
-            float mountingErrDga = (float)(fSumDiff_A + fSumDiff_B)/2 - (float)(180 / Math.PI * Math.Atan( (float)((fSumTra_A - fSumTra_B) / (fSumLong_A - fSumLong_B))));
+            float mountingErrDga = (fSumDiff_A + fSumDiff_B)/2 - (float)(180 / Math.PI * Math.Atan( (fSumTra_A - fSumTra_B) / (fSumLong_A - fSumLong_B)));
 
             Console.WriteLine(mountingErrDeg +", k1: "+ k1 + "  , k2: "+ k2);
             return mountingErrDga;

@@ -182,7 +182,7 @@ namespace GraphLog.DL2_analyse
             // Bounds are computed locally for the requested pixel size, so paintMeasurment can
             // place points before the image arrives.
             map.MapCoordinates mapBounds = map.MercatorProjection.GetBounds(coordMapCent, nZoom, request_W, request_H);
-            this.mapClipOriginal = new MapClip(mapBounds.NE.Lat, mapBounds.SW.Long, mapBounds.SW.Lat, mapBounds.NE.Long, 0, 0, (int)request_W, (int)request_H);
+            this.mapClipOriginal = new MapClip(mapBounds.NE.Lat, mapBounds.SW.Long, mapBounds.SW.Lat, mapBounds.NE.Long, 0, 0, request_W, request_H);
             // The zoom clip starts out as the same object as the original clip.
             this.mapClipZoom = mapClipOriginal;
             nImgIndex = 1;
